@@ -10,14 +10,14 @@ namespace Sql2Csv.Tests
     /// </summary>
     public static class TestData
     {
-        public static void CreateProducts(int provider, string connectionName, string table = "products", string boolType = "BOOLEAN", string mark = "@")
+        public static void CreateProducts(int provider, string connectionName, string table = "products", string mark = "@")
         {
             string connStr = ConfigurationManager.ConnectionStrings[connectionName].ConnectionString;
             using (IDbConnection conn = ConnectionFactory.BuildConnection(provider, connStr))
             {
                 conn.Open();
                 Run(conn, "DROP TABLE " + table, true);
-                Run(conn, "CREATE TABLE " + table + " (id INTEGER, name VARCHAR(20), active " + boolType + ", note VARCHAR(20))", false);
+                Run(conn, "CREATE TABLE " + table + " (id INTEGER, name VARCHAR(20), active BOOLEAN, note VARCHAR(20))", false);
                 AddRow(conn, table, mark, 1, "Ann's", true, null);
                 AddRow(conn, table, mark, 2, "Jörg", false, "x");
             }
