@@ -17,7 +17,7 @@ install() {
 }
 
 start() {
-    mkdir -p $WORK/mail $WORK/ftp/upload
+    mkdir -p $WORK/mail/tmp $WORK/mail/new $WORK/mail/cur $WORK/ftp/upload
     /etc/init.d/mariadb start
     mysql -e "CREATE DATABASE IF NOT EXISTS sql2csv; CREATE USER IF NOT EXISTS 'sql2csv'@'%' IDENTIFIED BY 'sql2csv'; GRANT ALL ON sql2csv.* TO 'sql2csv'@'%';"
     pg_ctlcluster "$(ls /etc/postgresql | sort -n | tail -1)" main start || true

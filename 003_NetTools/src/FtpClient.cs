@@ -86,13 +86,11 @@ namespace NetTools
         /// </summary>
         private string ReadReply() {
             string line = controlReader.ReadLine();
+            string end = line != null && line.Length > 3 && line[3] == '-' ? line.Substring( 0, 3 ) + " " : null;
+            while ( line != null && end != null && !line.StartsWith( end ) )
+                line = controlReader.ReadLine();
             if ( line == null )
                 throw new IOException( "The FTP server closed the connection." );
-            if ( line.Length > 3 && line[3] == '-' ) {
-                string end = line.Substring( 0, 3 ) + " ";
-                while ( line != null && !line.StartsWith( end ) )
-                    line = controlReader.ReadLine();
-            }
             return line;
         }
 
