@@ -31,7 +31,7 @@ namespace Sql2Csv.Tests
         }
 
         /// <summary>Opens the form; change may first alter the config, which Dispose restores.</summary>
-        public FormHelper(Action<Configuration> change = null, params string[] args)
+        public FormHelper(Action<Configuration> change = null)
         {
             string folder = Path.Combine(Path.GetTempPath(), "sql2csv-test-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
@@ -43,7 +43,7 @@ namespace Sql2Csv.Tests
                 config.Save();
                 Refresh();
             }
-            Program.Args = args;
+            Program.Args = new string[0];
             Form = new Sql2Csv();
             Form.Show();
             Application.DoEvents();
