@@ -102,7 +102,9 @@ namespace Sql2Csv
 			for ( i = 1; i < ConfigurationManager.ConnectionStrings.Count; i++)
 				comboBoxDatabase.Items.Add(ConfigurationManager.ConnectionStrings[i].Name);
 			// Default Startup for DropDowns
-			comboBoxDatabase.SelectedIndex = 0;
+			// With no connection strings the list stays empty, and Execute and Preview report it.
+			if (comboBoxDatabase.Items.Count > 0)
+				comboBoxDatabase.SelectedIndex = 0;
 			// Fill textboxes
 			textBoxSqlQuery.Text = ConfigurationManager.AppSettings["InitialSqlQuery"];
 			textBoxOutputFilename.Text = ConfigurationManager.AppSettings["InitialOutputFilename"];
@@ -268,8 +270,11 @@ namespace Sql2Csv
 			if ( Program.Args.Length == 0)
 				textBoxAppLog.Text = "";
 			// Read connection params as global vars
-			connStr = ConfigurationManager.ConnectionStrings[comboBoxDatabase.SelectedItem.ToString()].ConnectionString;
-			connType = ConfigurationManager.ConnectionStrings[comboBoxDatabase.SelectedItem.ToString()].ProviderName;
+			if (comboBoxDatabase.Items.Count > 0)
+			{
+				connStr = ConfigurationManager.ConnectionStrings[comboBoxDatabase.SelectedItem.ToString()].ConnectionString;
+				connType = ConfigurationManager.ConnectionStrings[comboBoxDatabase.SelectedItem.ToString()].ProviderName;
+			}
 			sqlQuery = textBoxSqlQuery.Text;
 			// Filename-function
 			strOutputFilename = textBoxOutputFilename.Text;
@@ -468,8 +473,11 @@ namespace Sql2Csv
 		private void buttonPreview_Click(object sender, System.EventArgs e)
 		{
 			// Read connection params as global vars
-			connStr = ConfigurationManager.ConnectionStrings[comboBoxDatabase.SelectedItem.ToString()].ConnectionString;
-			connType = ConfigurationManager.ConnectionStrings[comboBoxDatabase.SelectedItem.ToString()].ProviderName;
+			if (comboBoxDatabase.Items.Count > 0)
+			{
+				connStr = ConfigurationManager.ConnectionStrings[comboBoxDatabase.SelectedItem.ToString()].ConnectionString;
+				connType = ConfigurationManager.ConnectionStrings[comboBoxDatabase.SelectedItem.ToString()].ProviderName;
+			}
 			sqlQuery = textBoxSqlQuery.Text;
 			// Clear
 			textBoxAppLog.Text = "";

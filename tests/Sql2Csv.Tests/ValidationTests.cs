@@ -1,5 +1,6 @@
 using System.Configuration;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
@@ -19,6 +20,17 @@ namespace Sql2Csv.Tests
                 helper.Get<ComboBox>("comboBoxExportTo").SelectedIndex = exportType;
                 Assert.Null(helper.Execute("SQLite", query, "out.csv"));
                 Assert.Equal(message, helper.Log);
+            }
+        }
+
+        [Fact]
+        public void ConnectionStringsAreChecked()
+        {
+            // Mono saves no change to the connection strings made through Configuration: edit the file.
+            using (var helper = new FormHelper(config => File.WriteAllText(config.FilePath, Regex.Replace(File.ReadAllText(config.FilePath), "<add name=.*", ""))))
+            {
+                Assert.Null(helper.Execute("SQLite", "SELECT * FROM products", "out.csv"));
+                Assert.Equal("Please define 'Connection Strings' in 'Sql2Csv.exe.config'.\r\n", helper.Log);
             }
         }
 
