@@ -675,7 +675,7 @@ namespace Sql2Csv
 							// True, 5) becomes "Ann";1;5.
 							if ((myDataSet.Tables[0].Columns[i].DataType.ToString() == "System.String") && (checkBoxStringsInQuots.Enabled) && (checkBoxStringsInQuots.Checked))
 							{
-								outputline += "\"" + recordItem[i] + "\"";
+								outputline += "\"" + recordItem[i].ToString().Replace("\"", "\"\"") + "\"";
 								continue;
 							}
 							if ((myDataSet.Tables[0].Columns[i].DataType.ToString() == "System.Boolean") && (checkBoxBoolSubstitution.Enabled) && (checkBoxBoolSubstitution.Checked))
@@ -700,7 +700,7 @@ namespace Sql2Csv
 								outputline += "<td>" + recordItem[i].ToString().Replace("False", strBoolSubstitutionFalse).Replace("True", strBoolSubstitutionTrue) + "</td>";
 								continue;
 							}
-							outputline += "<td>" + recordItem[i] + "</td>";
+							outputline += "<td>" + HttpUtility.HtmlEncode(recordItem[i].ToString()) + "</td>";
 							break;
 						// Create SQL Dump File
 						case ".sql":
@@ -716,15 +716,19 @@ namespace Sql2Csv
 							}
 							// Create valuepart
 							if (i > 0) { strValuesPart += splitCharacter; }
-							if ((myDataSet.Tables[0].Columns[i].DataType.ToString() == "System.Boolean") && (checkBoxBoolSubstitution.Enabled) && (checkBoxBoolSubstitution.Checked))
+							if (recordItem[i] is System.DBNull)
+							{
+								strValuesPart += "NULL";
+							}
+							else if ((myDataSet.Tables[0].Columns[i].DataType.ToString() == "System.Boolean") && (checkBoxBoolSubstitution.Enabled) && (checkBoxBoolSubstitution.Checked))
 							{
 								strValuesPart += "'" + recordItem[i].ToString().Replace("False", strBoolSubstitutionFalse).Replace("True", strBoolSubstitutionTrue) + "'";
 							}
 							else
 							{
-								// Every value is quoted, including numbers, and single quotes are
-								// doubled: O'Brien becomes 'O''Brien'. A row (1, O'Brien) gives
-								// INSERT INTO orders (id, name) VALUES ('1', 'O''Brien');
+								// Every value but NULL is quoted, including numbers, and single quotes
+								// are doubled: O'Brien becomes 'O''Brien'. A row (1, O'Brien, NULL) gives
+								// INSERT INTO orders (id, name, note) VALUES ('1', 'O''Brien', NULL);
 								strValuesPart += "'" + recordItem[i].ToString().Replace("'", "''") + "'";
 							}
 							// Create outputline
@@ -738,7 +742,7 @@ namespace Sql2Csv
 							outputline += "\t\t<" + myDataSet.Tables[0].Columns[i].ColumnName + ">";
 							if ((myDataSet.Tables[0].Columns[i].DataType.ToString() == "System.String") && (checkBoxStringsInQuots.Enabled) && (checkBoxStringsInQuots.Checked))
 							{
-								outputline += "'" + recordItem[i] + "'";
+								outputline += "'" + System.Security.SecurityElement.Escape(recordItem[i].ToString()) + "'";
 							}
 							else if ((myDataSet.Tables[0].Columns[i].DataType.ToString() == "System.Boolean") && (checkBoxBoolSubstitution.Enabled) && (checkBoxBoolSubstitution.Checked))
 							{
@@ -746,7 +750,7 @@ namespace Sql2Csv
 							}
 							else
 							{
-								outputline += recordItem[i];
+								outputline += System.Security.SecurityElement.Escape(recordItem[i].ToString());
 							}
 							outputline += "</" + myDataSet.Tables[0].Columns[i].ColumnName + ">\r\n";
 							break;

@@ -19,7 +19,7 @@ namespace Sql2Csv.Tests
                 TestData.CreateProducts(provider, database, "products_" + database, mark);
                 string text = helper.Execute(database, "SELECT * FROM products_" + database + " ORDER BY id", "out.csv");
                 Assert.StartsWith(id + ";", text);
-                Assert.EndsWith("\n1;\"Ann's\";" + active + ";\"\"\n2;\"Jörg\";" + active.Replace('1', '0').Replace("True", "False") + ";\"x\"\n", text);
+                Assert.EndsWith("\n1;\"Ann's\";" + active + ";\"\"\n2;\"Jörg\";" + active.Replace('1', '0').Replace("True", "False") + ";\"a < b & \"\"c\"\"\"\n", text);
                 Assert.StartsWith(connected, helper.Log);
                 Assert.Contains("Using database 'sql2csv'.\r\n", helper.Log);
             }

@@ -31,13 +31,13 @@ namespace Sql2Csv.Tests
         [Fact]
         public void CsvWithFieldnamesQuotsAndBoolSubstitution()
         {
-            Assert.Equal("id|name|active|note\n1|\"Ann's\"|yes|\"\"\n2|\"Jörg\"|0|\"x\"\n", Export(0, true, "out.csv"));
+            Assert.Equal("id|name|active|note\n1|\"Ann's\"|yes|\"\"\n2|\"Jörg\"|0|\"a < b & \"\"c\"\"\"\n", Export(0, true, "out.csv"));
         }
 
         [Fact]
         public void CsvPlainInTheChosenEncoding()
         {
-            Assert.Equal("1|Ann's|True|\n2|Jörg|False|x\n", Export(0, false, "out.csv", "ISO-8859-1"));
+            Assert.Equal("1|Ann's|True|\n2|Jörg|False|a < b & \"c\"\n", Export(0, false, "out.csv", "ISO-8859-1"));
         }
 
         [Fact]
@@ -47,24 +47,24 @@ namespace Sql2Csv.Tests
                 + "\t\t<h2>Database:&nbsp;main</h2>\n\t\t<h3>Table:&nbsp;products</h3>\n\t\t<p>SQL-Query:&nbsp;SELECT * FROM products</p>\n"
                 + "\t\t<table border=\"1\" cellpadding=\"0\" cellspacing=\"0\">\n"
                 + "\t\t\t<tr><th>id</th><th>name</th><th>active</th><th>note</th></tr>\n"
-                + "\t\t\t<tr><td>1</td><td>Ann's</td><td>yes</td><td>&nbsp;</td></tr>\n"
-                + "\t\t\t<tr><td>2</td><td>Jörg</td><td>0</td><td>x</td></tr>\n"
+                + "\t\t\t<tr><td>1</td><td>Ann&#39;s</td><td>yes</td><td>&nbsp;</td></tr>\n"
+                + "\t\t\t<tr><td>2</td><td>J&#246;rg</td><td>0</td><td>a &lt; b &amp; &quot;c&quot;</td></tr>\n"
                 + "\t\t</table>\n\t</body>\n</html>\n", Export(1, true, "out.htm"));
         }
 
         [Fact]
         public void SqlDump()
         {
-            Assert.Equal("INSERT INTO products (id, name, active, note) VALUES ('1', 'Ann''s', 'yes', '');\n"
-                + "INSERT INTO products (id, name, active, note) VALUES ('2', 'Jörg', '0', 'x');\n", Export(2, true, "out.sql"));
+            Assert.Equal("INSERT INTO products (id, name, active, note) VALUES ('1', 'Ann''s', 'yes', NULL);\n"
+                + "INSERT INTO products (id, name, active, note) VALUES ('2', 'Jörg', '0', 'a < b & \"c\"');\n", Export(2, true, "out.sql"));
         }
 
         [Fact]
         public void Xml()
         {
             Assert.Equal("<?xml version=\"1.0\"?>\n<database name=\"main\">\n"
-                + "\t<table name=\"products\">\n\t\t<id>1</id>\n\t\t<name>'Ann's'</name>\n\t\t<active>yes</active>\n\t\t<note>''</note>\n\t</table>\n"
-                + "\t<table name=\"products\">\n\t\t<id>2</id>\n\t\t<name>'Jörg'</name>\n\t\t<active>0</active>\n\t\t<note>'x'</note>\n\t</table>\n"
+                + "\t<table name=\"products\">\n\t\t<id>1</id>\n\t\t<name>'Ann&apos;s'</name>\n\t\t<active>yes</active>\n\t\t<note>''</note>\n\t</table>\n"
+                + "\t<table name=\"products\">\n\t\t<id>2</id>\n\t\t<name>'Jörg'</name>\n\t\t<active>0</active>\n\t\t<note>'a &lt; b &amp; &quot;c&quot;'</note>\n\t</table>\n"
                 + "</database>\n\n", Export(3, true, "out.xml"));
         }
     }

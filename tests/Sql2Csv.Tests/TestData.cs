@@ -5,8 +5,8 @@ using DatabaseTools;
 namespace Sql2Csv.Tests
 {
     /// <summary>
-    /// Makes the table "products" (a number, a string, a boolean and a NULL) through the same
-    /// ConnectionFactory the program uses, on the connection the config names.
+    /// Makes the table "products" (a number, a string, a boolean, a NULL or a text with markup and
+    /// quotes) through the same ConnectionFactory the program uses, on the connection the config names.
     /// </summary>
     public static class TestData
     {
@@ -19,7 +19,7 @@ namespace Sql2Csv.Tests
                 Run(conn, "DROP TABLE " + table, true);
                 Run(conn, "CREATE TABLE " + table + " (id INTEGER, name VARCHAR(20), active BOOLEAN, note VARCHAR(20))", false);
                 AddRow(conn, table, mark, 1, "Ann's", true, null);
-                AddRow(conn, table, mark, 2, "Jörg", false, "x");
+                AddRow(conn, table, mark, 2, "Jörg", false, "a < b & \"c\"");
             }
         }
 
