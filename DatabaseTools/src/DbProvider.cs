@@ -11,7 +11,7 @@ namespace DatabaseTools
         public const int OdbcClient = (int) ConnectionFactory.connectionTypes.ODBC;
         public const int OracleClient = (int) ConnectionFactory.connectionTypes.Oracle;
         public const int FirebirdClient = (int) ConnectionFactory.connectionTypes.Firebird;
-        public const int NgpsqlClient = (int) ConnectionFactory.connectionTypes.PostgreSQL;
-        public const int SqlLiteClient = (int) ConnectionFactory.connectionTypes.SQLite;
+        public const int NpgsqlClient = (int) ConnectionFactory.connectionTypes.PostgreSQL;
+        public const int SQLiteClient = (int) ConnectionFactory.connectionTypes.SQLite;
     }
 }

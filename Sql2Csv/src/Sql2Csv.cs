@@ -553,13 +553,13 @@ namespace Sql2Csv
 						break;
 					case "Npgsql":
 						serverProductName = "PostgreSQL Server";
-						sqlConn = ConnectionFactory.BuildConnection(DbProvider.NgpsqlClient, connStr);
-						sqlDataAdapter = ConnectionFactory.BuildAdapter(DbProvider.NgpsqlClient, sqlQuery, connStr);
+						sqlConn = ConnectionFactory.BuildConnection(DbProvider.NpgsqlClient, connStr);
+						sqlDataAdapter = ConnectionFactory.BuildAdapter(DbProvider.NpgsqlClient, sqlQuery, connStr);
 						break;
 					case "System.Data.SQLite":
 						serverProductName = "SQLite Database File";
-						sqlConn = ConnectionFactory.BuildConnection(DbProvider.SqlLiteClient, connStr);
-						sqlDataAdapter = ConnectionFactory.BuildAdapter(DbProvider.SqlLiteClient, sqlQuery, connStr);
+						sqlConn = ConnectionFactory.BuildConnection(DbProvider.SQLiteClient, connStr);
+						sqlDataAdapter = ConnectionFactory.BuildAdapter(DbProvider.SQLiteClient, sqlQuery, connStr);
 						break;
 					default:
 						sqlConn = null; sqlDataAdapter = null;

@@ -9,7 +9,7 @@ namespace Sql2Csv.Tests
     {
         [Theory]
         [InlineData("MariaDB", DbProvider.MySqlClient, "@", "id", "True", "Connected to MySQL Server Version ")]
-        [InlineData("PostgreSQL", DbProvider.NgpsqlClient, "@", "id", "True", "")]
+        [InlineData("PostgreSQL", DbProvider.NpgsqlClient, "@", "id", "True", "")]
         [InlineData("Firebird", DbProvider.FirebirdClient, "@", "ID", "True", "Connected to Firebird Server Version ")]
         [InlineData("ODBC", DbProvider.OdbcClient, "?", "id", "\"1\"", "Connected to ODBC Database Version ")]
         public void ExportsFromTheServer(string database, int provider, string mark, string id, string active, string connected)

@@ -12,7 +12,7 @@ namespace Sql2Csv.Tests
         {
             using (var helper = new FormHelper())
             {
-                TestData.CreateProducts(DbProvider.SqlLiteClient, "SQLite");
+                TestData.CreateProducts(DbProvider.SQLiteClient, "SQLite");
                 helper.Get<ComboBox>("comboBoxExportTo").SelectedIndex = exportType;
                 helper.Get<ComboBox>("comboBoxEncoding").SelectedIndex = helper.Get<ComboBox>("comboBoxEncoding").FindStringExact(encoding);
                 helper.Get<TextBox>("textBoxSplitCharacter").Text = "|";

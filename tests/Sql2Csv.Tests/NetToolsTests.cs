@@ -20,7 +20,7 @@ namespace Sql2Csv.Tests
         {
             using (var helper = new FormHelper())
             {
-                TestData.CreateProducts(DbProvider.SqlLiteClient, "SQLite");
+                TestData.CreateProducts(DbProvider.SQLiteClient, "SQLite");
                 helper.Get<CheckBox>("checkBoxSendFileAsEmail").Checked = true;
                 DateTime sent = DateTime.Now.AddSeconds(-1);
                 string text = helper.Execute("SQLite", "SELECT name FROM products", "mailed.csv");
@@ -38,7 +38,7 @@ namespace Sql2Csv.Tests
         {
             using (var helper = new FormHelper())
             {
-                TestData.CreateProducts(DbProvider.SqlLiteClient, "SQLite");
+                TestData.CreateProducts(DbProvider.SQLiteClient, "SQLite");
                 File.WriteAllText(FtpFolder + "uploaded.csv", "older file");
                 helper.Get<CheckBox>("checkBoxUploadFileToServer").Checked = true;
                 helper.Execute("SQLite", "SELECT name FROM products", "uploaded.csv");
@@ -53,7 +53,7 @@ namespace Sql2Csv.Tests
         {
             using (var helper = new FormHelper(config => config.AppSettings.Settings["FtpPassword"].Value = "wrong"))
             {
-                TestData.CreateProducts(DbProvider.SqlLiteClient, "SQLite");
+                TestData.CreateProducts(DbProvider.SQLiteClient, "SQLite");
                 helper.Get<CheckBox>("checkBoxUploadFileToServer").Checked = true;
                 Assert.Null(helper.Execute("SQLite", "SELECT name FROM products", "failed.csv"));
                 Assert.EndsWith("Trying to upload file to FTP server 'localhost/upload'...\r\nFTP server: 530 Authentication failed.\r\n", helper.Log);

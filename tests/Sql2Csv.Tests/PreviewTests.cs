@@ -11,7 +11,7 @@ namespace Sql2Csv.Tests
         {
             using (var helper = new FormHelper())
             {
-                TestData.CreateProducts(DbProvider.SqlLiteClient, "SQLite");
+                TestData.CreateProducts(DbProvider.SQLiteClient, "SQLite");
                 helper.Get<TextBox>("textBoxSqlQuery").Text = "SELECT name, note FROM products";
                 var shown = FormHelper.CloseDialog("Sql2CsvPreview", form =>
                 {

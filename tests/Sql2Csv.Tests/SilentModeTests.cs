@@ -18,7 +18,7 @@ namespace Sql2Csv.Tests
         {
             using (new FormHelper())
             {
-                TestData.CreateProducts(DbProvider.SqlLiteClient, "SQLite");
+                TestData.CreateProducts(DbProvider.SQLiteClient, "SQLite");
                 Main("/s", "SQLite", "select id, name from products", "silent.csv");
                 Assert.Equal("id;name\n1;\"Ann's\"\n2;\"Jörg\"\n", File.ReadAllText("silent.csv").Replace("\r\n", "\n"));
             }
