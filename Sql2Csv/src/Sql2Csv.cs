@@ -264,7 +264,7 @@ namespace Sql2Csv
 		{
 			// Define local vars
 			string strOutputFilename = "", strOutputFilenameClear = "", strSplitCharacter = "", strExportHeader ="", strExportFooter = "";
-			string strDatabaseAttribute = "", strExportHtmlAttribute = "sql2csv.upload";
+			string strDatabaseAttribute = "", strUploadTempFilename = "sql2csv.upload";
 			int recordCounter = 0;
 			// Clear app-log
 			if ( Program.Args.Length == 0)
@@ -422,20 +422,20 @@ namespace Sql2Csv
 							// Server and path without the account for the app-log
 							string strFtpTarget = ConfigurationManager.AppSettings["FtpServer"] + ConfigurationManager.AppSettings["FtpRemotePath"];
 							// Upoad via FTP after renaming file
-							System.IO.File.Copy(textBoxOutputFilename.Text, System.IO.Path.GetTempPath() + strExportHtmlAttribute,true);
+							System.IO.File.Copy(textBoxOutputFilename.Text, System.IO.Path.GetTempPath() + strUploadTempFilename,true);
 							textBoxAppLog.Text += "Trying to upload file to FTP server '" + strFtpTarget +"'...\r\n";
 							textBoxAppLog.Refresh();
 							// Connect, navigate to folder, upload, rename, logout
 							FtpClient ftp = new FtpClient(ConfigurationManager.AppSettings["FtpServer"],ConfigurationManager.AppSettings["FtpUsername"],ConfigurationManager.AppSettings["FtpPassword"]);
 							ftp.Login();
 							ftp.ChangeDir(ConfigurationManager.AppSettings["FtpRemotePath"]);
-							ftp.Upload(System.IO.Path.GetTempPath() + strExportHtmlAttribute);
-							ftp.RenameFile(strExportHtmlAttribute,strOutputFilenameClear,true);
+							ftp.Upload(System.IO.Path.GetTempPath() + strUploadTempFilename);
+							ftp.RenameFile(strUploadTempFilename,strOutputFilenameClear,true);
 							ftp.Close();
 							// Delete File
-							csvFileInfo = new FileInfo(System.IO.Path.GetTempPath() + strExportHtmlAttribute);
+							csvFileInfo = new FileInfo(System.IO.Path.GetTempPath() + strUploadTempFilename);
 							if ( csvFileInfo.Exists)
-								System.IO.File.Delete(System.IO.Path.GetTempPath() + strExportHtmlAttribute);
+								System.IO.File.Delete(System.IO.Path.GetTempPath() + strUploadTempFilename);
 							// done be done
 							textBoxAppLog.Text += "Successfully uploaded file to FTP server '" + strFtpTarget +"'.\r\n";
 						}
