@@ -587,7 +587,7 @@ namespace Sql2Csv
 			}
 			else if (textBoxSqlQuery.Text.ToLower().Substring(0,6) != "select")
 			{
-				if (System.Configuration.ConfigurationManager.AppSettings["SelectQueriesOnly"] == "On")
+				if (ConfigurationManager.AppSettings["SelectQueriesOnly"] == "On")
 				{
 					strResultMessage += "Only SELECT queries allowed!\r\n";
 				}
@@ -611,7 +611,7 @@ namespace Sql2Csv
 				{
 					// The recipient must contain both "@" and ".", and MailServer must not be an
 					// empty string.
-					if ( (!textBoxMailReceipient.Text.Contains("@") || !textBoxMailReceipient.Text.Contains(".")) || !(ConfigurationManager.AppSettings["MailServer"] != "") )
+					if ( (!textBoxMailReceipient.Text.Contains("@") || !textBoxMailReceipient.Text.Contains(".")) || ConfigurationManager.AppSettings["MailServer"] == "" )
 					{
 						strResultMessage += "Please provide a valid 'Email Server' and 'Email Receipient' or disable \"Send File as Email'.\r\n";
 					}
@@ -655,7 +655,7 @@ namespace Sql2Csv
 					// no rows, nothing is logged.
 					if (recordCounter == 0)
 					{
-						textBoxAppLog.Text = textBoxAppLog.Text + "Fieldname: " + myDataSet.Tables[0].Columns[i].ColumnName.ToString() + " => Fieldtype: " + myDataSet.Tables[0].Columns[i].DataType.ToString() + "\r\n";
+						textBoxAppLog.Text = textBoxAppLog.Text + "Fieldname: " + myDataSet.Tables[0].Columns[i].ColumnName + " => Fieldtype: " + myDataSet.Tables[0].Columns[i].DataType.ToString() + "\r\n";
 						textBoxAppLog.Refresh();
 					}
 					switch (exportType)
